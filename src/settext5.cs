@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class settext5 : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// A timer of 10 reads 100%, e.g. 4.27 shows 42%.
+		GetComponent<Text>().text = Mathf.Floor(HeliController.timer*10).ToString() + "%";
+	}
+}
