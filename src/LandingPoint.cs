@@ -157,7 +157,7 @@ public class LandingPoint : MonoBehaviour {
 		//Fade In and Out looks
 		if(showBlack)
 		{
-			blackAlpha = Mathf.Lerp (blackAlpha, 1.2f, Time.deltaTime * 0.5f);
+			blackAlpha = Mathf.Lerp (blackAlpha, 1.2f, Time.deltaTime);
 			
 			if(blackAlpha >= 1)
 			{
@@ -232,7 +232,7 @@ public class LandingPoint : MonoBehaviour {
 
 	void OnTriggerStay(Collider other)
 	{
-		if(other.tag == "Player" && !other.GetComponent<HeliController>().start)
+		if(other.tag == "Player" && other.GetComponent<HeliController>().start)
 		{	
 
 				if(name == "LandingPoint1")

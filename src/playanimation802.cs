@@ -24,6 +24,10 @@ public class playanimation802 : MonoBehaviour {
 		Invoke("isopentru",15f);
 	}
 	
+	void isopentru () {
+		isOpen = true;
+	}
+	
 	// Update is called once per frame
 	void Update () {
 	
