@@ -138,14 +138,14 @@ public class Commands
 		else s.value = value;
 	}
 
-	// A uGUI event: the public method on the object's scripts, its arguments read by their types.
+	// A uGUI or animation event: the method on the object's scripts, its arguments read by their types.
 	void Call(string name, string method, string[] args)
 	{
 		GameObject o = Live(name);
 		if (o == null) return;
 		foreach (MonoBehaviour b in Engine.ComponentsOf(o).OfType<MonoBehaviour>())
 		{
-			MethodInfo m = b.GetType().GetMethods().FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
+			MethodInfo m = b.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
 			if (m == null) continue;
 			object[] values = m.GetParameters().Select((p, i) => Arg(p.ParameterType, args[i])).ToArray();
 			m.Invoke(b, values);

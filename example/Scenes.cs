@@ -239,7 +239,7 @@ public static class Scenes
 		// Props.
 		Obj("Fence", typeof(Collider), typeof(Fence));
 		Obj("Crate", typeof(Rigidbody), typeof(velocityMinimizer));
-		Obj("Rock", typeof(Rigidbody), typeof(usegravity));
+		Obj("Rock", typeof(Rigidbody), typeof(usegravity)).GetComponent<Rigidbody>().useGravity = false;
 		Obj("Debris", typeof(destroy));
 		var hidden = Obj("Hidden", typeof(MeshRenderer));
 		Child(hidden, "HiddenPart", typeof(MeshRenderer));
