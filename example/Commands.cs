@@ -148,7 +148,8 @@ public class Commands
 			MethodInfo m = b.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
 			if (m == null) continue;
 			object[] values = m.GetParameters().Select((p, i) => Arg(p.ParameterType, args[i])).ToArray();
-			m.Invoke(b, values);
+			try { m.Invoke(b, values); }
+			catch (TargetInvocationException e) { Engine.Log.WriteLine(e.InnerException); }
 			return;
 		}
 		output.WriteLine($"no method {method} on {name}");

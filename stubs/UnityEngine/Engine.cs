@@ -62,6 +62,15 @@ namespace UnityEngine
 			Application.loadedLevelName = scene.name;
 			Out.WriteLine($"Loaded scene {index} \"{scene.name}\"");
 			scene.build();
+			Wake();
+		}
+
+		// Awake of every behaviour on an active object that has not yet had it; true if any had.
+		static bool Wake()
+		{
+			List<MonoBehaviour> waking = Live().Where(b => !b.awoken).ToList();
+			foreach (MonoBehaviour b in waking) { b.awoken = true; Run(b, "Awake"); }
+			return waking.Count > 0;
 		}
 
 		internal static void RequestLoad(int index) => pendingLoad = index;
@@ -104,8 +113,7 @@ namespace UnityEngine
 			Input.Advance();
 			for (bool again = true; again;)
 			{
-				again = false;
-				foreach (MonoBehaviour b in Live().Where(b => !b.awoken)) { b.awoken = true; Run(b, "Awake"); again = true; }
+				again = Wake();
 				foreach (MonoBehaviour b in Live().Where(b => !b.started))
 					if (b.enabled && b.gameObject.activeInHierarchy && !b.destroyed) { b.started = true; Run(b, "Start"); again = true; }
 			}
