@@ -59,6 +59,7 @@ public class Commands
 					break;
 				case "load":
 					int index = IsNum(rest) ? int.Parse(rest) : Engine.SceneIndex(rest);
+					if (index < 0) { output.WriteLine($"no scene {rest}"); break; }
 					touching.Clear();
 					Engine.Load(index);
 					break;

@@ -56,8 +56,8 @@ namespace UnityEngine
 
 		public static void Load(int index)
 		{
-			Unload();
 			if (!scenes.TryGetValue(index, out var scene)) { Out.WriteLine($"Level {index} couldn't be loaded: it is not in the build"); return; }
+			Unload();
 			Application.loadedLevel = index;
 			Application.loadedLevelName = scene.name;
 			Out.WriteLine($"Loaded scene {index} \"{scene.name}\"");
