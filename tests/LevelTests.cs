@@ -4,8 +4,6 @@ using Xunit;
 
 public class LevelTests : Play
 {
-	static bool Open(string menu) => Get<Animator>(menu).GetBool("isOpen");
-
 	[Fact]
 	public void J8_LevelController()
 	{

@@ -30,6 +30,7 @@ public abstract class Play
 	protected static T Get<T>(string name) => Find(name).GetComponent<T>();
 	protected static int Int(string key) => PlayerPrefs.GetInt(key);
 	protected static string Str(string key) => PlayerPrefs.GetString(key);
+	protected static bool Open(string menu) => Get<Animator>(menu).GetBool("isOpen");
 
 	// A level with help off, on-screen buttons picked, and the helicopter lifted off.
 	protected void Fly(int level = 1)

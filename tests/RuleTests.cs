@@ -5,8 +5,6 @@ using Xunit;
 // The rules and branches that the jobs rest on.
 public class RuleTests : Play
 {
-	static bool Open(string menu) => Get<Animator>(menu).GetBool("isOpen");
-
 	[Fact]
 	public void Unlocks_KeyPerSeasonAndLevel_ProgressOnlyRises_LevelMenuFollows()
 	{
