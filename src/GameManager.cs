@@ -178,12 +178,10 @@ public class GameManager : MonoBehaviour {
 			// Key is built from season and next level, e.g. season 2, level 3 gives "level24lock".
 			mylockname = "level"+PlayerPrefs.GetInt("season")+lockInt+"lock";
 			
-			// This unlock is rewritten on every OnGUI call. The once flag guards only the progress
-			// and LevelClear writes.
-			PlayerPrefs.SetInt (mylockname, 1);
-			
 			if (LevelClearedOnce) 
 			{
+				PlayerPrefs.SetInt (mylockname, 1);
+
 				// The levelscleared progress value only ever increases.
 				if (PlayerPrefs.GetInt ("levelscleared") < PlayerPrefs.GetInt ("level")) 
 				{

@@ -609,6 +609,7 @@ public class HeliController : MonoBehaviour
 				}
 				if (GUI.Button (new Rect (Screen.width * 0.55f, Screen.height * 0.45f, Screen.width * 0.2f, Screen.height * 0.2f), string.Empty, gameSkin.customStyles [1])) {
 						controls = 2;
+						AccelerometerCalibrator.Calliberate ();
 						Time.timeScale = 1;
 						selectControls = false;
 			

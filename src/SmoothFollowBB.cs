@@ -33,6 +33,10 @@ public class SmoothFollowBB : MonoBehaviour {
 		lerpDist = dist;
 		lerpHeight = ht;
 		lerpAngle = angle;
+		camButtonT = Resources.Load ("CAM@", typeof(Texture2D)) as Texture2D;
+		camRectN = new Rect (Screen.width*0.85f, Screen.height*0.025f, Screen.width*0.1f, Screen.width*0.1f);
+		camRectP = new Rect (Screen.width*0.84f, Screen.height*0.04f, Screen.width*0.12f, Screen.width*0.12f);
+		camRect = camRectN;
 	}
 	
 	void LateUpdate () {
@@ -51,6 +55,22 @@ public class SmoothFollowBB : MonoBehaviour {
 	}
 	
 	void Update () {
+		//code to step the views through the camera button
+		foreach(Touch t in Input.touches){
+			Vector2 t2 = new Vector2(t.position.x,Screen.height-t.position.y);
+			if(camRect.Contains(t2)){
+				camRect = camRectP;
+				if(t.phase == TouchPhase.Ended){
+					camPos = (camPos+1)%3;
+				}
+			}
+			else{
+				camRect = camRectN;
+			}
+		}
+		if(Input.touchCount==0){
+			camRect = camRectN;
+		}
 		// A camPos outside 0..2 keeps the previous targets.
 		switch(camPos)	{
 			//0 follow cam
@@ -82,5 +102,8 @@ public class SmoothFollowBB : MonoBehaviour {
 		
 	}
 	void OnGUI(){
+		if(show){
+			GUI.DrawTexture(camRect, camButtonT);
+		}
 	}
 }

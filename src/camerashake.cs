@@ -56,7 +56,7 @@ public class camerashake : MonoBehaviour
 	
 	
 	
-	void Update()
+	void LateUpdate()
 	{
 		// finish must be assigned, or this throws every frame.
 		dist = Vector3.Distance(this.gameObject.transform.position,finish.transform.position);

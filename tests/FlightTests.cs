@@ -110,17 +110,32 @@ public class FlightTests : Play
 		Vector3 behind = heli.position - camera.position;
 		Assert.Equal(13, new Vector3(behind.x, 0, behind.z).magnitude, 0);
 		Assert.Equal(2, camera.position.y - heli.position.y, 0);
-		Get<SmoothFollowBB>("Main Camera").camPos = 2;
-		Run("frames 300");
+		string tap = "touch 1150 640 Ended";
+		Assert.Contains("texture CAM@", Run(tap, "frames 300", "show"));
+		Assert.Equal(0, camera.position.y - heli.position.y, 0);
+		Assert.Equal(0, (heli.position + heli.forward * 5 - camera.position).magnitude, 0);
+		Run(tap, "frames 300");
 		Assert.Equal(13, camera.position.y - heli.position.y, 0);
 		Assert.Equal(300, Camera.main.layerCullDistances[12]);
+		Run(tap, "frames");
+		Assert.Equal(0, Get<SmoothFollowBB>("Main Camera").camPos);
 
-		Run("frames 60");
-		Assert.True(Get<camerashake>("Main Camera").shake < 0.1f);
+		Assert.NotEqual(Vector3.zero, Shake(camera));
 		Find("Finish").transform.parent = camera;
 		Find("Finish").transform.localPosition = Vector3.zero;
 		Run("frames 120");
 		Assert.Equal(0.1f, Get<camerashake>("Main Camera").shake);
+		Assert.Equal(Vector3.zero, Shake(camera));
+	}
+
+	// How far the shake moves the camera from where the follow camera placed it in one frame.
+	Vector3 Shake(Transform camera)
+	{
+		Get<camerashake>("Main Camera").shake = 1;
+		Run("frames");
+		Vector3 shaken = camera.position;
+		Run("call \"Main Camera\" LateUpdate");
+		return shaken - camera.position;
 	}
 
 	[Fact]

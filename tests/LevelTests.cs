@@ -25,6 +25,8 @@ public class LevelTests : Play
 		Assert.Equal(3, Int("levelscleared"));
 		Assert.Equal(1, Int("LevelClear"));
 		Assert.False(Find("Gunship").activeSelf);
+		Run("call GameManager Next Levelclear", "frames");
+		Assert.Equal(0, Int("level25lock"));
 
 		Fly();
 		Run("key Escape", "frames");

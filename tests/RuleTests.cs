@@ -109,12 +109,16 @@ public class RuleTests : Play
 	public void Turning_ByTiltOnAndroid_ByAxisOnDesktop()
 	{
 		PlayerPrefs.SetInt("NoHelp", 1);
-		Run("load HeliScene_1", "frames", "click 800 400", "frames 120");
+		Run("load HeliScene_1", "frames", "tilt 0.5 0 0", "click 800 400", "frames 120");
 		Transform heli = Find("Gunship").transform;
 		Run("axis Horizontal 1", "frames 30");
 		Assert.InRange(heli.localEulerAngles.y, 1, 90);
-		Run("axis Horizontal 0", "platform Android", "tilt -1 0 0", "frames 60");
-		Assert.InRange(heli.localEulerAngles.y, 270, 359);
+		Run("axis Horizontal 0", "platform Android", "frames 180");
+		float heading = heli.localEulerAngles.y;
+		Run("frames 60");
+		Assert.Equal(heading, heli.localEulerAngles.y, 0);
+		Run("tilt -0.5 0 0", "frames 60");
+		Assert.InRange((heading - heli.localEulerAngles.y + 360) % 360, 1, 90);
 	}
 
 	[Fact]
