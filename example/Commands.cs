@@ -67,7 +67,7 @@ public class Commands
 				case "where":
 					GameObject o = Find(rest);
 					if (o == null) output.WriteLine($"no object {rest}");
-					else output.WriteLine($"{o.name} position {o.transform.position} euler {o.transform.localEulerAngles} {(o.activeInHierarchy ? "active" : "inactive")}");
+					else output.WriteLine($"{o.name} position {o.transform.position} euler {o.transform.localEulerAngles} scale {o.transform.localScale} {(o.activeInHierarchy ? "active" : "inactive")}");
 					break;
 				case "prefs":
 					foreach (var p in Engine.Prefs.OrderBy(p => p.Key, StringComparer.Ordinal)) output.WriteLine($"{p.Key} = {p.Value}");
@@ -172,8 +172,14 @@ public class Commands
 		foreach (GameObject o in Engine.Objects.Where(o => o.activeInHierarchy))
 		{
 			if (o.GetComponent<Text>() is Text t && t.enabled) output.WriteLine($"text {o.name}: \"{t.text}\"");
-			if (o.GetComponent<Menu>() != null) output.WriteLine($"menu {o.name} {(o.GetComponent<Animator>().GetBool("isOpen") ? "open" : "closed")}");
-			if (o.GetComponent<AudioSource>() is AudioSource a && a.isPlaying) output.WriteLine($"sound {o.name}: {a.clip.name}");
+			if (o.GetComponent<Image>() is Image i && i.enabled)
+				output.WriteLine($"image {o.name}: fill {i.fillAmount:0.00}" + (o.GetComponent<CanvasGroup>() is CanvasGroup g ? $" alpha {g.alpha:0.00}" : ""));
+			if (o.GetComponent<Menu>() != null || o.GetComponent<playanimation802>() != null)
+				output.WriteLine($"menu {o.name} {(o.GetComponent<Animator>().GetBool("isOpen") ? "open" : "closed")}");
+			if (o.GetComponent<ParticleEmitter>() is ParticleEmitter p)
+				output.WriteLine($"particles {o.name}: emit {(p.emit ? "on" : "off")} emission {p.minEmission:0.##}..{p.maxEmission:0.##} size {p.maxSize:0.##}");
+			if (o.GetComponent<AudioSource>() is AudioSource a && a.isPlaying) output.WriteLine($"sound {o.name}: {a.clip.name} pitch {a.pitch:0.00}");
 		}
+		output.WriteLine($"listener volume {AudioListener.volume:0.##}");
 	}
 }
