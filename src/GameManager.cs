@@ -56,8 +56,8 @@ public class GameManager : MonoBehaviour {
 	public GUISkin gameSkin;
     AudioSource audio;
 
-    Texture kills_tex;
-    Texture health_tex;
+    public Texture kills_tex;
+    public Texture health_tex;
 
     void Start()
     {

@@ -98,37 +98,37 @@ public class HeliController : MonoBehaviour
 		case 2:
 			GameManager.totalpessengers=240;
 			this.transform.position=new Vector3(-300.3f,47.6f,291.2f);
-			this.transform.rotation=Quaternion.Euler(this.transform.rotation.x,this.transform.rotation.y - 100,this.transform.rotation.z);
+			this.transform.rotation=Quaternion.Euler(this.transform.rotation.eulerAngles.x,this.transform.rotation.eulerAngles.y - 100,this.transform.rotation.eulerAngles.z);
 		break;
 		case 3:
 			GameManager.totalpessengers=268;
 			this.transform.position=new Vector3(89.7f,111.6f,358.9f);
-			this.transform.rotation=Quaternion.Euler(this.transform.rotation.x,this.transform.rotation.y - 100,this.transform.rotation.z);
+			this.transform.rotation=Quaternion.Euler(this.transform.rotation.eulerAngles.x,this.transform.rotation.eulerAngles.y - 100,this.transform.rotation.eulerAngles.z);
 		break;
 		case 4:
 			GameManager.totalpessengers=177;
 			this.transform.position=new Vector3(291.34f,173.8f,566.18f);
-			this.transform.rotation=Quaternion.Euler(this.transform.rotation.x,this.transform.rotation.y - 100,this.transform.rotation.z);
+			this.transform.rotation=Quaternion.Euler(this.transform.rotation.eulerAngles.x,this.transform.rotation.eulerAngles.y - 100,this.transform.rotation.eulerAngles.z);
 		break;
 		case 5:
 			GameManager.totalpessengers=89;
 			this.transform.position=new Vector3(337.2f,181f,695.9f);
-			this.transform.rotation=Quaternion.Euler(this.transform.rotation.x,this.transform.rotation.y - 100,this.transform.rotation.z);
+			this.transform.rotation=Quaternion.Euler(this.transform.rotation.eulerAngles.x,this.transform.rotation.eulerAngles.y - 100,this.transform.rotation.eulerAngles.z);
 		break;
 		case 6:
 			GameManager.totalpessengers=127;
 			this.transform.position=new Vector3(692.22f,180.44f,503.57f);
-			this.transform.rotation=Quaternion.Euler(this.transform.rotation.x,this.transform.rotation.y - 50,this.transform.rotation.z);
+			this.transform.rotation=Quaternion.Euler(this.transform.rotation.eulerAngles.x,this.transform.rotation.eulerAngles.y - 50,this.transform.rotation.eulerAngles.z);
 		break;
 		case 7:
 			GameManager.totalpessengers=280;
 			this.transform.position=new Vector3(682.0f,179.3f,-55.1f);
-			this.transform.rotation=Quaternion.Euler(this.transform.rotation.x,this.transform.rotation.y + 5,this.transform.rotation.z);
+			this.transform.rotation=Quaternion.Euler(this.transform.rotation.eulerAngles.x,this.transform.rotation.eulerAngles.y + 5,this.transform.rotation.eulerAngles.z);
 		break;
 		case 8:
 			 GameManager.totalpessengers=190;
 			this.transform.position=new Vector3(98.8f,258.6f,-589.3f);
-			this.transform.rotation=Quaternion.Euler(this.transform.rotation.x,this.transform.rotation.y + 40,this.transform.rotation.z);
+			this.transform.rotation=Quaternion.Euler(this.transform.rotation.eulerAngles.x,this.transform.rotation.eulerAngles.y + 40,this.transform.rotation.eulerAngles.z);
 		break;
 		}
 		oneTime = true;

@@ -19,8 +19,9 @@ public class energy_count : MonoBehaviour {
 	{
 		if(show)
 		{
-			// Refill adds 1% per frame at 2 coins each, so 40% to 100% costs 120 coins.
-			if(PlayerPrefs.GetInt("energy")< 100)
+			// Refill adds 1% per frame at 2 coins each, so 40% to 100% costs 120 coins; it stops when
+			// fewer than 2 coins are left.
+			if(PlayerPrefs.GetInt("energy")< 100 && PlayerPrefs.GetInt("coins") >= 2)
 			{
 				myaudio.Play();
 				PlayerPrefs.SetInt("energy", PlayerPrefs.GetInt("energy")+1);

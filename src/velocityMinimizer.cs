@@ -9,7 +9,7 @@ public class velocityMinimizer : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		GetComponent<Rigidbody>().velocity.Normalize();
+		GetComponent<Rigidbody>().velocity = GetComponent<Rigidbody>().velocity.normalized;
 	}
 	/// <summary>
 	/// Freezes physics for 0.3 seconds, then on() restores simulation.

@@ -186,7 +186,9 @@ public class LevelTests : Play
 	public void J23_Props()
 	{
 		Fly();
+		Get<Rigidbody>("Crate").velocity = new Vector3(0, 0, 10);
 		Run("collide Gunship Fence enter 5", "frames", "call Crate off");
+		Assert.Equal(new Vector3(0, 0, 1), Get<Rigidbody>("Crate").velocity);
 		Assert.Equal(200, Get<Rigidbody>("Fence").mass);
 		Assert.Null(Get<Fence>("Fence"));
 		Assert.True(Get<Rigidbody>("Crate").isKinematic);

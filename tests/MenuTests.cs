@@ -76,6 +76,11 @@ public class MenuTests : Play
 		Assert.Equal(30, Int("coins"));
 		Assert.Equal("100%", Get<Text>("Energy").text);
 		Assert.Equal(1, Find("EnergyBar").transform.localScale.x, 3);
+		PlayerPrefs.SetInt("coins", 3);
+		PlayerPrefs.SetInt("energy", 50);
+		Run("call Energy count", "frames 5");
+		Assert.Equal(51, Int("energy"));
+		Assert.Equal(1, Int("coins"));
 	}
 
 	[Fact]
