@@ -13,11 +13,9 @@ public class takeScreenshot : MonoBehaviour
     {
         // Forces normal speed every frame while this is active.
         Time.timeScale = 1f;
-        if (Input.GetKey(KeyCode.F))
+        if (Input.GetKeyDown(KeyCode.F))
         {
             this.i++;
-            // GetKey is true on every held frame, so holding F writes one double-resolution file
-            // per frame.
             Application.CaptureScreenshot("Screenshot" + this.i + ".png", 2);
         }
     }
