@@ -1,10 +1,8 @@
 using System;
 using UnityEngine;
 
-// Token: 0x02000281 RID: 641
 public class shakingdetection : MonoBehaviour
 {
-    // Token: 0x06000E47 RID: 3655
     private void Start()
     {
         // 1/60 divided by 1 gives about 0.0167 per frame, a slow average that tracks gravity and
@@ -16,7 +14,6 @@ public class shakingdetection : MonoBehaviour
         this.lowPassValue = Input.acceleration;
     }
 
-    // Token: 0x06000E48 RID: 3656
     private void Update()
     {
         this.acceleration = Input.acceleration;
@@ -41,27 +38,19 @@ public class shakingdetection : MonoBehaviour
         }
     }
 
-    // Token: 0x040017DD RID: 6109
     public static int rand;
 
-    // Token: 0x040017DE RID: 6110
     private Vector3 acceleration;
 
-    // Token: 0x040017DF RID: 6111
     private float lowPassFilterFactor;
 
-    // Token: 0x040017E0 RID: 6112
     private float accelerometerUpdateInterval = 1f / 60f;
 
-    // Token: 0x040017E1 RID: 6113
     private float lowPassKernelWidthInSeconds = 1f;
 
-    // Token: 0x040017E2 RID: 6114
     private float shakeDetectionThreshold = 1f;
 
-    // Token: 0x040017E3 RID: 6115
     private Vector3 deltaAcceleration;
 
-    // Token: 0x040017E4 RID: 6116
     private Vector3 lowPassValue;
 }

@@ -1,14 +1,11 @@
 using UnityEngine;
 
-// Token: 0x02000286 RID: 646
 public class takeScreenshot : MonoBehaviour
 {
-    // Token: 0x06000E58 RID: 3672
     private void Start()
     {
     }
 
-    // Token: 0x06000E59 RID: 3673
     private void Update()
     {
         // Forces normal speed every frame while this is active.
@@ -20,6 +17,5 @@ public class takeScreenshot : MonoBehaviour
         }
     }
 
-    // Token: 0x0400182C RID: 6188
     private int i;
 }

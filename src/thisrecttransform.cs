@@ -1,15 +1,12 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// Token: 0x0200028F RID: 655
 public class thisrecttransform : MonoBehaviour
 {
-    // Token: 0x06000E70 RID: 3696
     private void Start()
     {
     }
 
-    // Token: 0x06000E71 RID: 3697
     private void Update()
     {
         if (MenuManger.async != null)
