@@ -251,7 +251,7 @@ public static class Scenes
 		Obj("Glow", typeof(MeshRenderer), typeof(RotateGlow));
 		Obj("River", typeof(MeshRenderer), typeof(Scroll_Mapping));
 		Obj("Car", typeof(RotateCar));
-		Obj("Truck", typeof(hfhhf));
+		Obj("Truck", typeof(MoveForward));
 		Obj("Glass", typeof(MeshRenderer), typeof(Test));
 	}
 }

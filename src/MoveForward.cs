@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class hfhhf : MonoBehaviour {
+public class MoveForward : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
