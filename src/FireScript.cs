@@ -61,10 +61,10 @@ public class FireScript : MonoBehaviour
 			fireHealthColor = new Color(1,val,val);
 		}
 		
-		if(Pause.p && !paused)
+		if(Pause.paused && !paused)
 			paused = true;
 		
-		if(!Pause.p && paused)
+		if(!Pause.paused && paused)
 			paused = false;
 		
 		

@@ -133,7 +133,7 @@ public class GameManager : MonoBehaviour {
         // Shows lost passengers over the total, e.g. "(3/10)".
         pessengersdied_text.text = "("+pessengersdied+"/"+totalpessengers+")";
 
-        if(HeliController.start2&&!audio.isPlaying)
+        if(HeliController.started&&!audio.isPlaying)
         {
             audio.Play();
         }

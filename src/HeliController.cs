@@ -46,7 +46,7 @@ public class HeliController : MonoBehaviour
 		bool move;
 		[HideInInspector]
 		public bool start;
-		public static bool start2;
+		public static bool started;
 		public static float tiltInfo;
 		Vector2 hitPoint;
 		FlightOnHit terrainDestroy;
@@ -79,14 +79,14 @@ public class HeliController : MonoBehaviour
 		int controls;public GUISkin gameSkin;
 		public Texture controlsLabel;
 		public static float timer;
-		public static float timer1;
+		public static float boundaryTimer;
 		public GameObject[] leftRightButtons;
 		public static float bodyRotationMobile;
 		public static float distfinish=0;
 		void Start () {
 		timer=0f;
 		selectControls=true;
-		timer1=0f;
+		boundaryTimer=0f;
 		moveLeft=0f;
 		moveRightButton=0f;
 		sliderValues.GetComponent<Slider>().value=12f;
@@ -146,7 +146,7 @@ public class HeliController : MonoBehaviour
 		fly = false;
 		move = false;
 		start = true;
-		start2 = true;
+		started = true;
 		currentHeightSpd = 0;
 		bodyRotationX = 0;
 		haloTime = 0;
@@ -301,7 +301,7 @@ public class HeliController : MonoBehaviour
 		}
 		foreach (Touch touch in Input.touches) {
 			Vector2 tpos = new Vector2 (touch.position.x, Screen.height - touch.position.y); 
-			if (touch.phase == TouchPhase.Began && !Pause.p) {
+			if (touch.phase == TouchPhase.Began && !Pause.paused) {
 
 				if (RectForward.Contains (tpos) && forwardFID == -1 && fly) {
 					forwardFID = touch.fingerId;
@@ -319,7 +319,7 @@ public class HeliController : MonoBehaviour
 					RectForward = RectForwardN;
 				} 
 			} 
-			if (touch.phase == TouchPhase.Stationary && !Pause.p) {
+			if (touch.phase == TouchPhase.Stationary && !Pause.paused) {
 				if (RectForward.Contains (tpos) && forwardFID == touch.fingerId) {
 					if (currentSpeed > 3.0f) {
 						angle = Mathf.Lerp (angle, 30, Time.deltaTime * 4);
@@ -351,7 +351,7 @@ public class HeliController : MonoBehaviour
 					RectBack = RectBackN;
 				}
 			} 
-			if (touch.phase == TouchPhase.Moved && !Pause.p) {
+			if (touch.phase == TouchPhase.Moved && !Pause.paused) {
 				if (RectForward.Contains (tpos) && forwardFID == touch.fingerId) {
 					if (currentSpeed > 3.0f) {
 						angle = Mathf.Lerp (angle, 20, Time.deltaTime * 4);
@@ -382,7 +382,7 @@ public class HeliController : MonoBehaviour
 					RectBack = RectBackN;
 				}
 			} 
-			if (touch.phase == TouchPhase.Canceled && !Pause.p) {
+			if (touch.phase == TouchPhase.Canceled && !Pause.paused) {
 				if (RectForward.Contains (tpos) && forwardFID == touch.fingerId) {
 					forwardFID = -1;
 					RectForward = RectForwardN;
@@ -392,7 +392,7 @@ public class HeliController : MonoBehaviour
 					RectBack = RectBackN;
 				}
 			}
-			if (touch.phase == TouchPhase.Ended && !Pause.p) {
+			if (touch.phase == TouchPhase.Ended && !Pause.paused) {
 				if (RectForward.Contains (tpos) && forwardFID == touch.fingerId) {
 					forwardFID = -1;
 					RectForward = RectForwardN;
@@ -557,7 +557,7 @@ public class HeliController : MonoBehaviour
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 		} 
 		if (other.gameObject.tag == "boundry") {
-				timer1 = 0.0f;
+				boundaryTimer = 0.0f;
 				staybar1.isOpen = false;
 				GetComponent<Rigidbody>().freezeRotation = true;
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
@@ -582,15 +582,15 @@ public class HeliController : MonoBehaviour
 
 		}
 		if (other.gameObject.tag == "boundry") {
-				if (timer1 > 10.0f) {
+				if (boundaryTimer > 10.0f) {
 
 						GameManager.GameOver = true;
 						staybar1.isOpen = false;
 						gameObject.GetComponent<DamageManager> ().ApplyDamage (300, other.gameObject);
 				}
-				if (timer1 <= 10.0f) {
+				if (boundaryTimer <= 10.0f) {
 						staybar1.isOpen = true;
-						timer1 += Time.deltaTime;
+						boundaryTimer += Time.deltaTime;
 				}
 		}
 		}
@@ -622,7 +622,7 @@ public class HeliController : MonoBehaviour
 		if (!start) {
 				GUI.DrawTexture (RectStart, startT);
 		}
-		if (!Pause.p && !selectControls && !GameManager.GamePaused && !GameManager.GameOver && !GameManager.LevelCleared) {
+		if (!Pause.paused && !selectControls && !GameManager.GamePaused && !GameManager.GameOver && !GameManager.LevelCleared) {
 				GUI.DrawTexture (RectForward, Forward);
 				GUI.DrawTexture (RectBack, Back);
 
@@ -657,7 +657,7 @@ public class HeliController : MonoBehaviour
 		public void startgame ()
 		{
 		start = true;
-		start2 = true;
+		started = true;
 		}
 
 	}

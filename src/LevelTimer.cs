@@ -36,7 +36,7 @@ public class LevelTimer : MonoBehaviour {
 
 	void OnGUI()
 	{
-		if(!Pause.p && !LandingPoint.reachedFirstLP)
+		if(!Pause.paused && !LandingPoint.reachedFirstLP)
 		{
 			GUI.color = new Color(1,1,1,0.75f);
 			GUI.Label(new Rect(Screen.width * 0.370f, Screen.height * 0.025f, Screen.width * 0.250f, Screen.height * 0.25f),

@@ -2,19 +2,19 @@ using UnityEngine;
 
 public class MenuManger : MonoBehaviour {
 	public static AsyncOperation async;
-	public static bool txt_bool;
+	public static bool soundOn;
 
 	void Start () {
 		async = null;
-		txt_bool = PlayerPrefs.GetInt("sound", 1) == 1;
-		AudioListener.volume = txt_bool ? 1 : 0;
+		soundOn = PlayerPrefs.GetInt("sound", 1) == 1;
+		AudioListener.volume = soundOn ? 1 : 0;
 	}
 
 	public void sound () {
-		txt_bool = !txt_bool;
-		AudioListener.volume = txt_bool ? 1 : 0;
-		PlayerPrefs.SetInt("sound", txt_bool ? 1 : 0);
-		PlayerPrefs.SetInt("vol", txt_bool ? 1 : 0);
+		soundOn = !soundOn;
+		AudioListener.volume = soundOn ? 1 : 0;
+		PlayerPrefs.SetInt("sound", soundOn ? 1 : 0);
+		PlayerPrefs.SetInt("vol", soundOn ? 1 : 0);
 	}
 
 	public void selectlevel (int level) {

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 public class Pause : MonoBehaviour
 {
 
-	public static bool p ;
+	public static bool paused ;
 	public static bool Gameover;
 	public static bool MissionComplete;
 	Texture2D panel;
@@ -43,7 +43,7 @@ public class Pause : MonoBehaviour
 		button.fontSize = Screen.width*35/1000;
 
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
-		p = false;
+		paused = false;
 		Gameover=false;
 		MissionComplete=false;
 
@@ -62,10 +62,10 @@ public class Pause : MonoBehaviour
 			patients.SetActive(false);		
 		}
 		if (Input.GetKeyDown (KeyCode.Escape)) {
-			if (p) {
+			if (paused) {
 				unpause();
 			}
-			else if(!p){
+			else if(!paused){
 				pause();
 			}		
 		}
@@ -79,7 +79,7 @@ public class Pause : MonoBehaviour
 					
 					if(t.phase == TouchPhase.Ended){	
 							
-							if(!p){
+							if(!paused){
 									
 									pause();
 							}
@@ -116,7 +116,7 @@ public class Pause : MonoBehaviour
 		//toggle pause states
 		if (!Gameover && !MissionComplete) {
 			Time.timeScale = 0f;
-			p = true;
+			paused = true;
 			//disable all game logic
 			if(GameObject.FindGameObjectWithTag("Player")){
 				GameObject.FindGameObjectWithTag("Player").GetComponent<RadarSystem>().enabled = false;
@@ -139,7 +139,7 @@ public class Pause : MonoBehaviour
 				GameObject.FindGameObjectWithTag("Player").GetComponent<HeliController>().enabled = true;
 			}
 			AudioListener.pause = false;
-			p = false;
+			paused = false;
 			PauseMenu.SetActive(false);
 			bgBars.SetActive(true);
 		}
@@ -193,14 +193,14 @@ public class Pause : MonoBehaviour
 								GameObject.FindGameObjectWithTag("Player").GetComponent<HeliController>().StopAnimation();
 						}
 						bgBars.SetActive (false);
-						p = true;
+						paused = true;
 				}
 	}
 	//call this on complete
 	public void Missioncomplete ()
 	{
 
-		if (!p && !Gameover) {
+		if (!paused && !Gameover) {
 			Time.timeScale=1;
 			MissionCompdialog.SetActive (true);
 			if (!MissionComplete) {
@@ -219,14 +219,14 @@ public class Pause : MonoBehaviour
 			}
 
 			bgBars.SetActive (false);
-			p = true;
+			paused = true;
 		}
 	}
 
 	void OnGUI ()
 	{	
 
-		if (p) {
+		if (paused) {
 
 
 						GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), panel);

@@ -5,7 +5,7 @@ public class RotatingSpeedNeedle : MonoBehaviour {
 	private float rot;
 	private float max;
 	private float currentValue;
-	private float previousValue;
+	private float targetValue;
 	public Text tex;
 	private float speed;
 	private bool oneTime;
@@ -13,7 +13,7 @@ public class RotatingSpeedNeedle : MonoBehaviour {
 	void Start ()
 	{
 		speed = 0.0f;
-		previousValue = 0.0f;
+		targetValue = 0.0f;
 		currentValue = 0.0f;
 		oneTime = false;
 	}
@@ -30,8 +30,8 @@ public class RotatingSpeedNeedle : MonoBehaviour {
 			rot = myvalues.value;
 			max = myvalues.maxValue;
 			// A full slider maps to -180 degrees; half gives -90.
-			previousValue = -180 * (rot / max);
-			currentValue = Mathf.Lerp(currentValue,previousValue, Time.smoothDeltaTime * 0.5f);
+			targetValue = -180 * (rot / max);
+			currentValue = Mathf.Lerp(currentValue,targetValue, Time.smoothDeltaTime * 0.5f);
 			// The readout is 250 per 90 degrees, so -90 shows 250 and -180 shows 500.
 			speed =(int) Mathf.Abs((250 * currentValue)/90);
 		}

@@ -9,7 +9,7 @@ public class fillthisimage2 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// A timer1 of 10 fills the image; fillAmount clamps to 0..1.
-		GetComponent<Image>().fillAmount = HeliController.timer1/10.0f;
+		// A boundaryTimer of 10 fills the image; fillAmount clamps to 0..1.
+		GetComponent<Image>().fillAmount = HeliController.boundaryTimer/10.0f;
 	}
 }

@@ -9,7 +9,7 @@ public class settext6 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// A timer1 of 10 reads 100%, e.g. 4.27 shows 42%.
-		GetComponent<Text>().text = Mathf.Floor(HeliController.timer1*10).ToString() + "%";
+		// A boundaryTimer of 10 reads 100%, e.g. 4.27 shows 42%.
+		GetComponent<Text>().text = Mathf.Floor(HeliController.boundaryTimer*10).ToString() + "%";
 	}
 }

@@ -10,11 +10,11 @@ public class textbool : MonoBehaviour
     private void Update()
     {
         // Checks the static flag every frame, so the label follows changes made anywhere.
-        if (MenuManger.txt_bool)
+        if (MenuManger.soundOn)
         {
             base.GetComponent<Text>().text = "sound On";
         }
-        else if (!MenuManger.txt_bool)
+        else if (!MenuManger.soundOn)
         {
             base.GetComponent<Text>().text = "sound Off";
         }

@@ -90,7 +90,7 @@ public class FlightTests : Play
 		Assert.Equal(0.5f, Get<Image>("BoundaryFill").fillAmount, 2);
 		Run("collide Gunship boundry exit", "frames");
 		Assert.Equal("", Get<Text>("WarningText").text);
-		Assert.Equal(0, HeliController.timer1);
+		Assert.Equal(0, HeliController.boundaryTimer);
 
 		Run("collide Gunship Finish enter", "frames 300");
 		Assert.Equal("50%", Get<Text>("FinishPercent").text);

@@ -71,12 +71,12 @@ public class LevelTests : Play
 		Assert.True(Find("PauseMenu").activeSelf);
 		Assert.False(Get<HeliController>("Gunship").enabled);
 		Run("click RESUME", "frames");
-		Assert.False(Pause.p);
+		Assert.False(Pause.paused);
 		Assert.True(Get<HeliController>("Gunship").enabled);
 		Run("key Escape", "frames");
-		Assert.True(Pause.p);
+		Assert.True(Pause.paused);
 		Run("key Escape", "frames");
-		Assert.False(Pause.p);
+		Assert.False(Pause.paused);
 
 		Assert.Contains("MISSION COMPLETE", Run("call plane Missioncomplete", "frames", "show"));
 		Assert.Equal("TRUE", Str("UnlockedLevel2"));
