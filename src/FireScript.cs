@@ -36,7 +36,7 @@ public class FireScript : MonoBehaviour
 		lerpVal=false;
 		val = 0;
 		fireHealthTexWidth = 1;
-		fireHealthColor = new Color(1,1,1);
+		fireHealthColor = Color.white;
 	}
 	
 	void Awake ()
@@ -111,7 +111,7 @@ public class FireScript : MonoBehaviour
 			gameObject.tag = "Untagged"; 
 			outerCore.GetComponent<ParticleEmitter>().emit = false;
 			innerCore.GetComponent<ParticleEmitter>().emit = false;
-			smoke.transform.localPosition = new Vector3(0,0,0);
+			smoke.transform.localPosition = Vector3.zero;
 			done = true;
 			// Needs an AudioSource on this object; skipped if the clip failed to load.
 			if(fireExtinguished) 

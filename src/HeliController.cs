@@ -239,16 +239,14 @@ public class HeliController : MonoBehaviour
 			if (!fly) {
 				if (!takeOff) {
 					sliderValues.enabled = true;
-					float min = +3;
-					sliderValues.GetComponent<Slider> ().minValue = min;
+					sliderValues.GetComponent<Slider> ().minValue = 3;
 					float max = 15.0f;
 					sliderValues.GetComponent<Slider> ().maxValue = max;
-					float tempMax = max;
 	
 					if (sliderValues.GetComponent<Slider> ().value > 2.0f) {
 						GameObject.Find ("Main Camera").GetComponent<JetSounds> ().BeforeTakeOff ();
 				
-						takeOffSpeed = Mathf.Lerp (takeOffSpeed, tempMax, Time.smoothDeltaTime * 0.08f);
+						takeOffSpeed = Mathf.Lerp (takeOffSpeed, max, Time.smoothDeltaTime * 0.08f);
 						transform.Translate (Vector3.forward * Time.smoothDeltaTime * takeOffSpeed * 2.0f);
 					}
 				}
@@ -278,7 +276,7 @@ public class HeliController : MonoBehaviour
 		} else {
 			GameObject.Find ("Slider2D").GetComponent<Slider> ().value=0.0f;
 			transform.position=(fixedPosition);
-			GetComponent<Rigidbody>().velocity = new Vector3(0f,0f,0f);
+			GetComponent<Rigidbody>().velocity = Vector3.zero;
 			if (GetComponent<Rigidbody>().constraints == RigidbodyConstraints.None) {
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition;
 			}
@@ -436,7 +434,7 @@ public class HeliController : MonoBehaviour
 			}
 			if (moveRightButton == 0.0f && moveLeft == 0.0f) {
 				if (Application.platform == RuntimePlatform.Android) {
-					input = new Vector3 (0, 0, 0);
+					input = Vector3.zero;
 				} else {
 					input = new Vector3 (0, Input.GetAxis ("Vertical"), 0);
 				}

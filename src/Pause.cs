@@ -111,7 +111,7 @@ public class Pause : MonoBehaviour
 
 		//do click sfx
 		if (PlayerPrefs.GetInt("sound",1) == 1) {
-			AudioSource.PlayClipAtPoint(click, new Vector3(0, 0, 0));
+			AudioSource.PlayClipAtPoint(click, Vector3.zero);
 		}
 		//toggle pause states
 		if (!Gameover && !MissionComplete) {
@@ -149,7 +149,7 @@ public class Pause : MonoBehaviour
 	public void Resume ()
 	{
 		if (PlayerPrefs.GetInt ("sound", 1) == 1) {
-			AudioSource.PlayClipAtPoint (click, new Vector3 (0, 0, 0));
+			AudioSource.PlayClipAtPoint (click, Vector3.zero);
 		}
 		unpause ();
 	}
@@ -157,7 +157,7 @@ public class Pause : MonoBehaviour
 	public void Menu ()
 	{
 		if (PlayerPrefs.GetInt ("sound", 1) == 1) {
-			AudioSource.PlayClipAtPoint (click, new Vector3 (0, 0, 0));
+			AudioSource.PlayClipAtPoint (click, Vector3.zero);
 		}
 		unpause ();
 		Application.LoadLevel ("HeliMainMenu");
@@ -166,7 +166,7 @@ public class Pause : MonoBehaviour
 	public void Restart ()
 	{
 		if (PlayerPrefs.GetInt ("sound", 1) == 1) {
-			AudioSource.PlayClipAtPoint (click, new Vector3 (0, 0, 0));
+			AudioSource.PlayClipAtPoint (click, Vector3.zero);
 		}
 		unpause ();
 		Application.LoadLevel (Application.loadedLevel);

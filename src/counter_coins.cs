@@ -35,10 +35,7 @@ public class counter_coins : MonoBehaviour {
 	/// </summary>
 	public void count()
 	{
-		int one =PlayerPrefs.GetInt("coins_count");
-		int two = PlayerPrefs.GetInt("coins");
-		
-		if(one < two)
+		if(PlayerPrefs.GetInt("coins_count") < PlayerPrefs.GetInt("coins"))
 		{
 			show = true;
 			myaudio.Play();

@@ -38,8 +38,7 @@ public class energy_count : MonoBehaviour {
 	}
 	public void count()
 	{
-		int one =PlayerPrefs.GetInt("energy");
-		if(one < 100)
+		if(PlayerPrefs.GetInt("energy") < 100)
 		{
 			show = true;
 		}
