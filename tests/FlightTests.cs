@@ -17,7 +17,7 @@ public class FlightTests : Play
 	}
 
 	[Fact]
-	public void J4_HelpOverlay()
+	public void HelpOverlay()
 	{
 		PlayerPrefs.SetInt("level", 1);
 		Assert.Contains("button \"Do Not Show Again\"", Run("load HeliScene_1", "frames", "show"));
@@ -35,7 +35,7 @@ public class FlightTests : Play
 	}
 
 	[Fact]
-	public void J5_ControlChoice()
+	public void ControlChoice()
 	{
 		PlayerPrefs.SetInt("NoHelp", 1);
 		PlayerPrefs.SetInt("level", 1);
@@ -51,7 +51,7 @@ public class FlightTests : Play
 	}
 
 	[Fact]
-	public void J6_Flight()
+	public void Flight()
 	{
 		Fly(2);
 		Assert.Equal(240, GameManager.totalpessengers);
@@ -78,7 +78,7 @@ public class FlightTests : Play
 	}
 
 	[Fact]
-	public void J7_Contacts()
+	public void Contacts()
 	{
 		Fly();
 		Run("collide Gunship boundry enter", "frames");
@@ -101,7 +101,7 @@ public class FlightTests : Play
 	}
 
 	[Fact]
-	public void J14_Cameras()
+	public void Cameras()
 	{
 		Fly(3);
 		Transform camera = Find("Main Camera").transform, heli = Find("Gunship").transform;
@@ -139,7 +139,7 @@ public class FlightTests : Play
 	}
 
 	[Fact]
-	public void J16_ReadOuts()
+	public void ReadOuts()
 	{
 		Fly();
 		GameManager.Points = 3;
@@ -166,7 +166,7 @@ public class FlightTests : Play
 	}
 
 	[Fact]
-	public void J20_Shaking()
+	public void Shaking()
 	{
 		Fly();
 		Run("tilt 0.95 0 0", "frames");

@@ -5,7 +5,7 @@ using Xunit;
 public class LevelTests : Play
 {
 	[Fact]
-	public void J8_LevelController()
+	public void LevelController()
 	{
 		PlayerPrefs.SetInt("energy", 100);
 		PlayerPrefs.SetInt("season", 2);
@@ -37,7 +37,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J9_MenuButtons()
+	public void MenuButtons()
 	{
 		Fly();
 		Run("call GameManager gamepause", "frames", "call GameManager Resume Pause", "frames");
@@ -64,7 +64,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J10_PauseAndResults()
+	public void PauseAndResults()
 	{
 		Fly();
 		Assert.Contains("GAME PAUSED", Run("touch 130 640 Ended", "frames", "show"));
@@ -90,7 +90,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J11_LevelTimer()
+	public void LevelTimer()
 	{
 		Fly();
 		Assert.Contains("label \"58\"", Run("show"));
@@ -102,7 +102,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J12_Fire()
+	public void Fire()
 	{
 		Fly();
 		Run("particle Fire Water 301", "frames");
@@ -122,7 +122,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J13_LandingPoints()
+	public void LandingPoints()
 	{
 		Fly();
 		Assert.Contains("no contact", Run("trigger Gunship LandingPoint1 enter"));
@@ -141,7 +141,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J15_LevelContent()
+	public void LevelContent()
 	{
 		Fly(5);
 		Assert.True(Find("level5").activeSelf);
@@ -150,7 +150,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J17_PickUps()
+	public void PickUps()
 	{
 		Fly();
 		float x = Find("Coin").transform.position.x;
@@ -169,7 +169,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J22_TimedTextAndPanel()
+	public void TimedTextAndPanel()
 	{
 		Fly();
 		Run("call Message DisplayTextHereFor hello 1", "frames");
@@ -183,7 +183,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void J23_Props()
+	public void Props()
 	{
 		Fly();
 		Get<Rigidbody>("Crate").velocity = new Vector3(0, 0, 10);

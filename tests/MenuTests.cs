@@ -6,7 +6,7 @@ using Xunit;
 public class MenuTests : Play
 {
 	[Fact]
-	public void J1_HeliMainMenu()
+	public void HeliMainMenu()
 	{
 		PlayerPrefs.SetString("UnlockedLevel3", "TRUE");
 		string grid = Run("load 0", "frames", "click PLAY", "frames 2", "show");
@@ -26,7 +26,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void J2_HuntingMainMenu()
+	public void HuntingMainMenu()
 	{
 		Scenes.Register(true);
 		PlayerPrefs.SetString("UnlockedLevel4", "TRUE");
@@ -43,7 +43,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void J3_LoadingScreens()
+	public void LoadingScreens()
 	{
 		Run("load 1", "frames 179");
 		Assert.Equal(1, Application.loadedLevel);
@@ -63,7 +63,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void J18_Shop()
+	public void Shop()
 	{
 		PlayerPrefs.SetInt("coins", 50);
 		Run("load Menu", "frames 2");
@@ -84,7 +84,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void J19_LevelMenu()
+	public void LevelMenu()
 	{
 		Run("load Menu", "frames 8");
 		Assert.Equal("sound On", Get<Text>("SoundLabel").text);
@@ -109,7 +109,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void J21_Screenshot()
+	public void Screenshot()
 	{
 		string shots = Run("load 0", "key F", "frames", "key F", "frames", "frames");
 		Assert.Contains("Screenshot Screenshot1.png (2560x1440)", shots);
